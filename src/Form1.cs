@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.IO.Ports;
@@ -19,7 +20,7 @@ namespace Configurator
         private string USBD_CDC_VENDOR_ID = "2E3C";
         private string USBD_CDC_PRODUCT_ID = "5740";
         private int minorVersion = 0;
-        private string siteNameForDownloadVersion = "https://vendor.example/files/uos_bars/version.txt";
+        private string siteNameForDownloadVersion = ConfigurationManager.AppSettings["siteNameForDownloadVersion"] ?? "https://vendor.example/files/uos_bars/version.txt";
         private string link1 = "https://vendor.example";
         private string link2 = "https://vendor.example/files/uos_bars/Руководство_по_эксплуатации_УОС_БАРС.pdf";
         /// <summary>
