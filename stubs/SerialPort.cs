@@ -14,6 +14,7 @@ namespace System.IO.Ports
         private readonly List<byte> received = new List<byte>();
         private FileStream input;
         private FileStream output;
+        private volatile bool isOpen;
 
         public SerialPort(string portName)
         {
@@ -31,11 +32,16 @@ namespace System.IO.Ports
         {
             input = new FileStream(portName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
             output = new FileStream(portName, FileMode.Open, FileAccess.Write, FileShare.ReadWrite);
+            isOpen = true;
             new Thread(ReadLoop) { IsBackground = true }.Start(input);
         }
 
+        /// <summary>
+        /// A read under way ends with the next bytes, which are dropped: no event follows Close.
+        /// </summary>
         public void Close()
         {
+            isOpen = false;
             input?.Close();
             output?.Close();
         }
@@ -66,7 +72,7 @@ namespace System.IO.Ports
             try
             {
                 int n;
-                while ((n = ((FileStream)stream).Read(chunk, 0, chunk.Length)) > 0)
+                while ((n = ((FileStream)stream).Read(chunk, 0, chunk.Length)) > 0 && isOpen)
                 {
                     lock (received)
                     {

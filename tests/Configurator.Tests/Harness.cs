@@ -99,29 +99,41 @@ namespace Configurator.Tests
                 }
                 foreach (Form form in forms.Where(f => f.IsHandleCreated && f.Visible && !answered.Contains(f)))
                 {
-                    if (form.GetType().Name == "MessageBoxForm")
+                    try
                     {
-                        answered.Add(form);
-                        message((string)typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm").GetField("msgbox_text", Any).GetValue(form));
-                        form.BeginInvoke(new Action(() => form.DialogResult = DialogResult.OK));
+                        Answer(form, answered, message, mastery);
                     }
-                    else if (form is MasteryInfo info)
+                    catch (Exception)
                     {
-                        answered.Add(form);
-                        string answer = mastery.Count > 0 ? mastery.Dequeue() : null;
-                        form.BeginInvoke(new Action(() =>
-                        {
-                            if (answer != null && answer != "ok")
-                            {
-                                string[] parts = answer.Split('|');
-                                info.textBox_org.Text = parts[0];
-                                info.textBox_INN.Text = parts[1];
-                                info.textBox_master.Text = parts[2];
-                            }
-                            info.DialogResult = answer != null ? DialogResult.OK : DialogResult.Cancel;
-                        }));
+                        // The box closed meanwhile.
                     }
                 }
+            }
+        }
+
+        static void Answer(Form form, HashSet<Form> answered, Action<string> message, Queue<string> mastery)
+        {
+            if (form.GetType().Name == "MessageBoxForm")
+            {
+                answered.Add(form);
+                message((string)typeof(Form).Assembly.GetType("System.Windows.Forms.MessageBox+MessageBoxForm").GetField("msgbox_text", Any).GetValue(form));
+                form.BeginInvoke(new Action(() => form.DialogResult = DialogResult.OK));
+            }
+            else if (form is MasteryInfo info)
+            {
+                answered.Add(form);
+                string answer = mastery.Count > 0 ? mastery.Dequeue() : null;
+                form.BeginInvoke(new Action(() =>
+                {
+                    if (answer != null && answer != "ok")
+                    {
+                        string[] parts = answer.Split('|');
+                        info.textBox_org.Text = parts[0];
+                        info.textBox_INN.Text = parts[1];
+                        info.textBox_master.Text = parts[2];
+                    }
+                    info.DialogResult = answer != null ? DialogResult.OK : DialogResult.Cancel;
+                }));
             }
         }
 
@@ -186,6 +198,7 @@ namespace Configurator.Tests
         public readonly List<string> Boxes = new List<string>();
         public Form1 Form;
         private readonly Thread ui;
+        private readonly Thread watcher;
         private bool stopped;
 
         private readonly Process device;
@@ -194,7 +207,8 @@ namespace Configurator.Tests
         {
             device = Harness.Device(dir, deviceOptions);
             Environment.CurrentDirectory = dir;
-            new Thread(() => Harness.AnswerBoxes(text => { lock (Boxes) Boxes.Add(text); }, new Queue<string>(mastery), () => stopped)) { IsBackground = true }.Start();
+            watcher = new Thread(() => Harness.AnswerBoxes(text => { lock (Boxes) Boxes.Add(text); }, new Queue<string>(mastery), () => stopped)) { IsBackground = true };
+            watcher.Start();
             ui = new Thread(Harness.RunProgram) { IsBackground = true };
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
@@ -212,11 +226,18 @@ namespace Configurator.Tests
         /// <summary>Waits for the settings reply, which turns polling on.</summary>
         public void Connected() => Assert.True(Harness.WaitFor(() => (bool)Harness.Get(Form, "startTimerAsync")));
 
+        /// <summary>
+        /// The device is stopped first and its last replies let in, so that none reaches the
+        /// window after it closed.
+        /// </summary>
         public void Dispose()
         {
+            Process.Start("kill", "-STOP " + device.Id).WaitForExit();
+            Thread.Sleep(300);
             Form.Invoke(new Action(Form.Close));
             ui.Join(5000);
             stopped = true;
+            watcher.Join();
             device.Kill();
         }
     }
