@@ -29,7 +29,7 @@ namespace Configurator
             // 
             // Waiter
             // 
-            this.ClientSize = new System.Drawing.Size(360, 100);
+            this.ClientSize = new System.Drawing.Size(440, 100);
             this.ControlBox = false;
             this.Controls.Add(this.label_wait);
             this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
