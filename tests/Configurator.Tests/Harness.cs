@@ -174,6 +174,21 @@ namespace Configurator.Tests
             return process;
         }
 
+        /// <summary>Child in a fresh working folder with the device stand-in started there first.</summary>
+        public static string ChildWithDevice(string deviceOptions, params string[] args)
+        {
+            string dir = WorkDir();
+            Process device = Device(dir, deviceOptions);
+            try
+            {
+                return Child(dir, args);
+            }
+            finally
+            {
+                device.Kill();
+            }
+        }
+
         /// <summary>Runs this assembly's Main in dir; returns what it printed once it ended.</summary>
         public static string Child(string dir, params string[] args)
         {

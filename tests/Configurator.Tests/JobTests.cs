@@ -203,16 +203,7 @@ namespace Configurator.Tests
         [Fact]
         public void Job12_SilentDeviceEndsTheProgram()
         {
-            string dir = Harness.WorkDir();
-            Process device = Harness.Device(dir, "--silent");
-            try
-            {
-                Assert.Contains("BOX: Отсутствует ответ от устройства", Harness.Child(dir));
-            }
-            finally
-            {
-                device.Kill();
-            }
+            Assert.Contains("BOX: Отсутствует ответ от устройства", Harness.ChildWithDevice("--silent"));
         }
 
         [Fact]

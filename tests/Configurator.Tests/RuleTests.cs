@@ -207,16 +207,7 @@ namespace Configurator.Tests
         [Fact]
         public void AdaptationWithoutAnswerEndsTheProgram()
         {
-            string dir = Harness.WorkDir();
-            System.Diagnostics.Process device = Harness.Device(dir, "--adapt-silent");
-            try
-            {
-                Assert.Contains("Отсутвует ответ от УОС.", Harness.Child(dir, "write"));
-            }
-            finally
-            {
-                device.Kill();
-            }
+            Assert.Contains("Отсутвует ответ от УОС.", Harness.ChildWithDevice("--adapt-silent", "write"));
         }
 
         [Fact]
