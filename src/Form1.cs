@@ -693,7 +693,7 @@ namespace Configurator
                         byte[] temp_data = new byte[buffer_size];
                         Array.Copy(buffer, indexBegin, temp_data, 0, temp_data.Length - indexBegin);
                         buffer = temp_data;
-                        bufferIndex = 0;
+                        bufferIndex -= indexBegin;
                         MessageBox.Show("Мусор в канале (перед заголовком пакета)");
                         break;
                     }else if(indexBegin == -1)
@@ -712,9 +712,9 @@ namespace Configurator
                         Array.Copy(buffer, 0, packetData, 0, packetData.Length);
                         preparePacket(packetData);
                         byte[] temp_data = new byte[buffer_size];
-                        Array.Copy(buffer, bufferIndex, temp_data, 0, temp_data.Length - bufferIndex);
+                        Array.Copy(buffer, packetSize, temp_data, 0, temp_data.Length - packetSize);
                         buffer = temp_data;
-                        bufferIndex = 0;
+                        bufferIndex -= packetSize;
                     }
                     else
                     {
@@ -881,8 +881,8 @@ namespace Configurator
                     // Speed is 8.8 fixed point: 15360 / 256 gives 60.0 км/ч.
                     UpdateLabelorTextBox(label_currentSpeed, ((float)temp_structure_get.CurrentSpeed / 256).ToString(string.Format("F{0}", 1)) + " км/ч");
                     // Shown as 192000000 divided by the field, in integer division: 192000 gives
-                    // 1000.
-                    UpdateLabelorTextBox(textBox_Pulse_frequency, Convert.ToInt32(192000000 / temp_structure_get.Pulse_frequency).ToString());
+                    // 1000. A zero field shows "0".
+                    UpdateLabelorTextBox(textBox_Pulse_frequency, temp_structure_get.Pulse_frequency == 0 ? "0" : Convert.ToInt32(192000000 / temp_structure_get.Pulse_frequency).ToString());
                     UpdateLabelorTextBox(label_cuzov, temp_structure_get.BodyRaised != 0 ? "ДА" : "НЕТ");
                     Errors_t err = new Errors_t(temp_structure_get.Errors);
                     UpdateImageBox(pictureBox_PWR, err.PWR != 0 ? true : false);
@@ -962,7 +962,7 @@ namespace Configurator
                     P1PWMidlingDuty = temp_structure_set.P1PWMidlingDuty;
                     // pwm_frequency holds the value from the latest 0x11 reply and stays 0 until
                     // one arrives.
-                    UpdateLabelorTextBox(textBox_P1PWMidlingDuty, ((float)this.P1PWMidlingDuty * 100 / this.pwm_frequency /30).ToString(string.Format("F{0}", 1)));
+                    UpdateLabelorTextBox(textBox_P1PWMidlingDuty, ((float)this.P1PWMidlingDuty * 100 / ((int)this.pwm_frequency / 30)).ToString(string.Format("F{0}", 1)));
 
                     UpdateLabelorTextBox(textBox_P2IdlingVoltage, (temp_structure_set.P2IdlingVoltage / CONSTANT_DIV_3_67()).ToString(string.Format("F{0}", 2)));
                     UpdateCheckbox(checkBox_invertCuzov, temp_structure_set.InvertBody != 0);

@@ -120,11 +120,11 @@ namespace Configurator.Tests
         }
 
         /// <summary>A 0x11 reply of 60 km/h.</summary>
-        static byte[] LiveValues()
+        static byte[] LiveValues(int pulsePeriod = 192000)
         {
             byte[] payload = new byte[25];
             BitConverter.GetBytes((ushort)(60 * 256)).CopyTo(payload, 3);
-            BitConverter.GetBytes(192000).CopyTo(payload, 5);
+            BitConverter.GetBytes(pulsePeriod).CopyTo(payload, 5);
             return Frame(1, 0x11, payload);
         }
 
@@ -160,6 +160,23 @@ namespace Configurator.Tests
             object port = Activator.CreateInstance(typeof(Form1).Assembly.GetType("System.IO.Ports.SerialPort"), file);
             port.GetType().GetEvent("DataReceived").AddEventHandler(port, new SerialDataReceivedEventHandler(form.PortDataReceived));
             Harness.Call(port, "Open");
+        }
+
+        [Fact]
+        public void LiveValuesWithoutPulsesShowZeroFrequency()
+        {
+            Form1 form = new Form1();
+            Harness.Call(form, "preparePacket", LiveValues(0));
+            Assert.Equal("0", ((TextBox)Harness.Get(form, "textBox_Pulse_frequency")).Text);
+        }
+
+        [Fact]
+        public void TwoFramesInOneChunkAreBothHandled()
+        {
+            Form1 form = new Form1();
+            TextBox pulses = (TextBox)Harness.Get(form, "textBox_Pulse_frequency");
+            Feed(form, LiveValues().Concat(LiveValues(96000)).ToArray());
+            Assert.True(Harness.WaitFor(() => pulses.Text == "2000"));
         }
 
         [Fact]
