@@ -536,7 +536,7 @@ namespace Configurator
             packet.CMD = 0xB0;
             // Percent to 0..255: 100 gives 255 and 0 gives 0. Values above 100 overflow
             // Convert.ToByte; the buttons only pass 0, 50 and 100.
-            packet.data = Convert.ToByte(Math.Round((double)(2.55f * ogranichenie)));
+            packet.data = Convert.ToByte(Math.Round(2.55f * ogranichenie));
             byte[] send_packet = StructureToByteArray(packet);
             packet.CRC_A = CRC_A(send_packet);
             return StructureToByteArray(packet);
@@ -704,8 +704,8 @@ namespace Configurator
                         break;
                     }
                     // LEN sits at offset 2, so it cannot be read before three bytes are in.
-                    if (bufferIndex < 3) break; ;
-                    int packetSize = (int)buffer[2];
+                    if (bufferIndex < 3) break;
+                    int packetSize = buffer[2];
                     if (bufferIndex >= packetSize)
                     {
                         byte[] packetData = new byte[packetSize];
@@ -864,7 +864,7 @@ namespace Configurator
                 return;
             }
             int packetSize = packetData.Length - 6;
-            int cmd_byte = (int)packetData[3];
+            int cmd_byte = packetData[3];
             byte[] data = new byte[packetSize];
             Array.Copy(packetData, 4, data, 0, packetSize);
             switch (cmd_byte)
@@ -875,40 +875,40 @@ namespace Configurator
                     struct_Curr_values_t temp_structure_get = ByteArrayToStructure<struct_Curr_values_t>(data);
                     // CONSTANT_DIV_11 is about 112.8 counts per volt, so a raw 1354 shows as 12.0
                     // Вольт.
-                    UpdateLabelorTextBox(label_powerModule, (temp_structure_get.IgnVoltage / CONSTANT_DIV_11()).ToString(string.Format("F{0}", 1)) + " Вольт");
+                    UpdateLabelorTextBox(label_powerModule, (temp_structure_get.IgnVoltage / CONSTANT_DIV_11()).ToString("F1") + " Вольт");
                     // Degree spans 0..255 for 0..100 %; 255 shows 100 and 128 shows 50.
                     UpdateLabelorTextBox(label_ogranichenie, Convert.ToInt32(temp_structure_get.Degree / 2.55).ToString() + " %");
                     // Speed is 8.8 fixed point: 15360 / 256 gives 60.0 км/ч.
-                    UpdateLabelorTextBox(label_currentSpeed, ((float)temp_structure_get.CurrentSpeed / 256).ToString(string.Format("F{0}", 1)) + " км/ч");
+                    UpdateLabelorTextBox(label_currentSpeed, ((float)temp_structure_get.CurrentSpeed / 256).ToString("F1") + " км/ч");
                     // Shown as 192000000 divided by the field, in integer division: 192000 gives
                     // 1000. A zero field shows "0".
-                    UpdateLabelorTextBox(textBox_Pulse_frequency, temp_structure_get.Pulse_frequency == 0 ? "0" : Convert.ToInt32(192000000 / temp_structure_get.Pulse_frequency).ToString());
+                    UpdateLabelorTextBox(textBox_Pulse_frequency, temp_structure_get.Pulse_frequency == 0 ? "0" : (192000000 / temp_structure_get.Pulse_frequency).ToString());
                     UpdateLabelorTextBox(label_cuzov, temp_structure_get.BodyRaised != 0 ? "ДА" : "НЕТ");
                     Errors_t err = new Errors_t(temp_structure_get.Errors);
-                    UpdateImageBox(pictureBox_PWR, err.PWR != 0 ? true : false);
-                    UpdateImageBox(pictureBox_CAN, err.CAN != 0 ? true : false);
-                    UpdateImageBox(pictureBox_P1C, err.P1C != 0 ? true : false);
-                    UpdateImageBox(pictureBox_P1M, err.P1M != 0 ? true : false);
-                    UpdateImageBox(pictureBox_P2C, err.P2C != 0 ? true : false);
-                    UpdateImageBox(pictureBox_INT, err.INT != 0 ? true : false);
-                    UpdateImageBox(pictureBox_OTH, err.OTH != 0 ? true : false);
-                    UpdateImageBox(pictureBox_485, err.I485 != 0 ? true : false);
+                    UpdateImageBox(pictureBox_PWR, err.PWR != 0);
+                    UpdateImageBox(pictureBox_CAN, err.CAN != 0);
+                    UpdateImageBox(pictureBox_P1C, err.P1C != 0);
+                    UpdateImageBox(pictureBox_P1M, err.P1M != 0);
+                    UpdateImageBox(pictureBox_P2C, err.P2C != 0);
+                    UpdateImageBox(pictureBox_INT, err.INT != 0);
+                    UpdateImageBox(pictureBox_OTH, err.OTH != 0);
+                    UpdateImageBox(pictureBox_485, err.I485 != 0);
                     // CONSTANT_DIV_3_67 is about 338.2 counts per volt, so a raw 1691 shows as
                     // 5.00.
-                    UpdateLabelorTextBox(textBox_in1_voltage, (temp_structure_get.in1_voltage / CONSTANT_DIV_3_67()).ToString(string.Format("F{0}", 2)));
-                    UpdateLabelorTextBox(textBox_out1_voltage, (temp_structure_get.out1_voltage / CONSTANT_DIV_3_67()).ToString(string.Format("F{0}", 2)));
-                    UpdateLabelorTextBox(textBox_in2_voltage, (temp_structure_get.in2_voltage / CONSTANT_DIV_3_67()).ToString(string.Format("F{0}", 2)));
-                    UpdateLabelorTextBox(textBox_out2_voltage, (temp_structure_get.out2_voltage / CONSTANT_DIV_3_67()).ToString(string.Format("F{0}", 2)));
-                    pwm_frequency = (int)temp_structure_get.pwm_frequency;
+                    UpdateLabelorTextBox(textBox_in1_voltage, (temp_structure_get.in1_voltage / CONSTANT_DIV_3_67()).ToString("F2"));
+                    UpdateLabelorTextBox(textBox_out1_voltage, (temp_structure_get.out1_voltage / CONSTANT_DIV_3_67()).ToString("F2"));
+                    UpdateLabelorTextBox(textBox_in2_voltage, (temp_structure_get.in2_voltage / CONSTANT_DIV_3_67()).ToString("F2"));
+                    UpdateLabelorTextBox(textBox_out2_voltage, (temp_structure_get.out2_voltage / CONSTANT_DIV_3_67()).ToString("F2"));
+                    pwm_frequency = temp_structure_get.pwm_frequency;
                     // Combines the pwm_frequency just stored from this reading with
                     // P1PWMidlingDuty from the last 0x21 reply.
-                    UpdateLabelorTextBox(textBox_P1PWMidlingDuty, ((float)this.P1PWMidlingDuty * 100 / ((int)this.pwm_frequency / 30)).ToString(string.Format("F{0}", 1)));
+                    UpdateLabelorTextBox(textBox_P1PWMidlingDuty, ((float)this.P1PWMidlingDuty * 100 / (this.pwm_frequency / 30)).ToString("F1"));
                     
                     try
                     {
                         // Done in double so a zero field yields Infinity instead of throwing. A
                         // result too large for Int32 lands in the catch; both cases show "0".
-                        double divise = 192000000 / (double)(int)temp_structure_get.pwm_frequency;
+                        double divise = 192000000 / (double)temp_structure_get.pwm_frequency;
                         if (Double.IsInfinity(divise))
                         {
                             UpdateLabelorTextBox(textBox_pwm_frequency, "0");
@@ -944,11 +944,11 @@ namespace Configurator
                     // CANprofile is used directly as the combo index.
                     UpdateComboBox(comboBox_SourceSpeed, temp_structure_set.CANprofile);
                     UpdateLabelorTextBox(textBox_coefficientW, temp_structure_set.coefficientW.ToString());
-                    UpdateNumeric(numericUpDown_newCoefficientW, Convert.ToInt32(temp_structure_set.coefficientW));
+                    UpdateNumeric(numericUpDown_newCoefficientW, temp_structure_set.coefficientW);
                     // Integer division drops the fraction: 20480 / 256 gives 80, and 20600 also
                     // shows 80.
-                    UpdateLabelorTextBox(textBox_SpeedLimit, Convert.ToInt32(temp_structure_set.SpeedLimit / 256).ToString());
-                    UpdateNumeric(numericUpDown_newSpeedLimit, Convert.ToInt32(temp_structure_set.SpeedLimit / 256));
+                    UpdateLabelorTextBox(textBox_SpeedLimit, (temp_structure_set.SpeedLimit / 256).ToString());
+                    UpdateNumeric(numericUpDown_newSpeedLimit, temp_structure_set.SpeedLimit / 256);
                     if (temp_structure_set.TypePOT1 != 0)
                     {
                         UpdateRadioButton(radioButton_SHIM, true);
@@ -957,14 +957,14 @@ namespace Configurator
                     {
                         UpdateRadioButton(radioButton_analog, true);
                     }
-                    UpdateLabelorTextBox(textBox_P1IdlingVoltage, (temp_structure_set.P1IdlingVoltage / CONSTANT_DIV_3_67()).ToString(string.Format("F{0}", 2)));
-                    UpdateLabelorTextBox(textBox_P1PWMvoltage, (temp_structure_set.P1PWMvoltage / CONSTANT_DIV_3_67()).ToString(string.Format("F{0}", 2)));
+                    UpdateLabelorTextBox(textBox_P1IdlingVoltage, (temp_structure_set.P1IdlingVoltage / CONSTANT_DIV_3_67()).ToString("F2"));
+                    UpdateLabelorTextBox(textBox_P1PWMvoltage, (temp_structure_set.P1PWMvoltage / CONSTANT_DIV_3_67()).ToString("F2"));
                     P1PWMidlingDuty = temp_structure_set.P1PWMidlingDuty;
                     // pwm_frequency holds the value from the latest 0x11 reply and stays 0 until
                     // one arrives.
-                    UpdateLabelorTextBox(textBox_P1PWMidlingDuty, ((float)this.P1PWMidlingDuty * 100 / ((int)this.pwm_frequency / 30)).ToString(string.Format("F{0}", 1)));
+                    UpdateLabelorTextBox(textBox_P1PWMidlingDuty, ((float)this.P1PWMidlingDuty * 100 / (this.pwm_frequency / 30)).ToString("F1"));
 
-                    UpdateLabelorTextBox(textBox_P2IdlingVoltage, (temp_structure_set.P2IdlingVoltage / CONSTANT_DIV_3_67()).ToString(string.Format("F{0}", 2)));
+                    UpdateLabelorTextBox(textBox_P2IdlingVoltage, (temp_structure_set.P2IdlingVoltage / CONSTANT_DIV_3_67()).ToString("F2"));
                     UpdateCheckbox(checkBox_invertCuzov, temp_structure_set.InvertBody != 0);
                     if (temp_structure_set.klapan == 0)
                     {
