@@ -276,19 +276,19 @@ namespace Configurator
         private void UpdateVersionFromSite()
         {
             
-            string tempDirectory = Path.GetTempFileName();
+            string updaterPath = Path.GetTempFileName();
 
             // Repeats until the .exe form of the temp name does not exist yet.
             do
             {
-                tempDirectory = Path.ChangeExtension(Path.GetTempFileName(), ".exe");
+                updaterPath = Path.ChangeExtension(Path.GetTempFileName(), ".exe");
             }
-            while (File.Exists(tempDirectory));
+            while (File.Exists(updaterPath));
             
-            File.Create(tempDirectory).Close();
-            File.WriteAllBytes(tempDirectory, Properties.Resources.Updater);
+            File.Create(updaterPath).Close();
+            File.WriteAllBytes(updaterPath, Properties.Resources.Updater);
             // Quoted so a directory containing spaces arrives as one argument.
-            StartDetachedProcess(tempDirectory,"\"" + System.IO.Directory.GetCurrentDirectory() + "\"");
+            StartDetachedProcess(updaterPath,"\"" + System.IO.Directory.GetCurrentDirectory() + "\"");
             System.Environment.Exit(0);
         }
         /// <summary>
@@ -474,11 +474,11 @@ namespace Configurator
         {
             List<COMport> comPorts = new List<COMport>();
             ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PnPEntity WHERE Caption LIKE '%(COM%)'");
-            foreach (ManagementObject port in searcher.Get())
+            foreach (ManagementObject entity in searcher.Get())
             {
                 COMport p = new COMport();
-                p.name = ExtractComPortName(port["Caption"].ToString());
-                foreach (string subItem in (port["PNPDeviceID"] as string).Split('&'))
+                p.name = ExtractComPortName(entity["Caption"].ToString());
+                foreach (string subItem in (entity["PNPDeviceID"] as string).Split('&'))
                 {
                     if (subItem.Contains("VID_"))
                     {
@@ -498,14 +498,14 @@ namespace Configurator
         /// "USB Serial Device (COM5)" gives "COM5". Without ")" the rest of the caption is taken,
         /// and without "COM" the result is "N/A".
         /// </summary>
-        static string ExtractComPortName(string deviceID)
+        static string ExtractComPortName(string caption)
         {
-            int index = deviceID.IndexOf("COM");
+            int index = caption.IndexOf("COM");
             if (index != -1)
             {
-                int endIndex = deviceID.IndexOf(')', index);
-                if (endIndex == -1) endIndex = deviceID.Length;
-                return deviceID.Substring(index, endIndex - index);
+                int endIndex = caption.IndexOf(')', index);
+                if (endIndex == -1) endIndex = caption.Length;
+                return caption.Substring(index, endIndex - index);
             }
             return "N/A";
         }
@@ -571,14 +571,14 @@ namespace Configurator
             Array.Copy(settings, packet.Data, 81);
             byte[] send_packet = StructureToByteArray(packet);
             packet.CRC_A = CRC_A(send_packet);
-            byte[] temp = StructureToByteArray(packet);
+            byte[] frame = StructureToByteArray(packet);
             try
             {
                 // Polling is paused so no 0x10 request is sent while adaptation runs; the 0x21
                 // reply that follows 0x46 turns it back on. This write does not arm the
                 // no-response timer; timer_adaptation covers the wait.
                 startTimerAsync = false;
-                port.Write(temp, 0, temp.Length);
+                port.Write(frame, 0, frame.Length);
             }
             catch (Exception ex)
             {
@@ -677,10 +677,10 @@ namespace Configurator
             
             try
             {
-                SerialPort spL = (SerialPort)sender;
+                SerialPort serialPort = (SerialPort)sender;
                 stopwatch_stop();
                 // Reads fill only the space left after bufferIndex in the 1000-byte buffer.
-                int bytesToRead = spL.Read(buffer, bufferIndex, buffer.Length - bufferIndex);
+                int bytesToRead = serialPort.Read(buffer, bufferIndex, buffer.Length - bufferIndex);
                 bufferIndex += bytesToRead;
                 while (true)
                 {
@@ -753,15 +753,15 @@ namespace Configurator
         /// Invoke waits for the UI thread to apply the change, holding the serial thread until it
         /// does.
         /// </summary>
-        private void UpdateRadioButton(RadioButton label, bool text)
+        private void UpdateRadioButton(RadioButton item, bool isChecked)
         {
-            if (label.InvokeRequired)
+            if (item.InvokeRequired)
             {
-                this.Invoke(new Action(() => label.Checked = text));
+                this.Invoke(new Action(() => item.Checked = isChecked));
             }
             else
             {
-                label.Checked = text;
+                item.Checked = isChecked;
             }
         } 
         private void UpdateCheckbox(CheckBox item, bool isChecked)
@@ -775,13 +775,13 @@ namespace Configurator
                 item.Checked = isChecked;
             }
         }
-        private void UpdateImageBox(PictureBox item, bool selectedItem)
+        private void UpdateImageBox(PictureBox item, bool isOn)
         {
             if (item.InvokeRequired)
             {
                 this.Invoke(new Action(() =>
                 {
-                    if (selectedItem)
+                    if (isOn)
                     {
                         item.Image = Properties.Resources.ON;
                     }
@@ -793,7 +793,7 @@ namespace Configurator
             }
             else
             {
-                if (selectedItem)
+                if (isOn)
                 {
                     item.Image = Properties.Resources.ON;
                 }
@@ -825,15 +825,15 @@ namespace Configurator
                 item.Text = text;
             }     
         }
-        private void UpdateNumeric(NumericUpDown item, int text)
+        private void UpdateNumeric(NumericUpDown item, int value)
         {
             if (item.InvokeRequired)
             {
-                this.Invoke(new Action(() => item.Value = text));
+                this.Invoke(new Action(() => item.Value = value));
             }
             else
             {
-                item.Value = text;
+                item.Value = value;
             }
         }
         /// <summary>
@@ -872,19 +872,19 @@ namespace Configurator
                 case 0x11:
                     // Needs at least 25 payload bytes, the packed size of struct_Curr_values_t, so
                     // a full 0x11 frame is 31 bytes.
-                    struct_Curr_values_t temp_structure_get = ByteArrayToStructure<struct_Curr_values_t>(data);
+                    struct_Curr_values_t currentValues = ByteArrayToStructure<struct_Curr_values_t>(data);
                     // CONSTANT_DIV_11 is about 112.8 counts per volt, so a raw 1354 shows as 12.0
                     // Вольт.
-                    UpdateLabelorTextBox(label_powerModule, (temp_structure_get.IgnVoltage / CONSTANT_DIV_11()).ToString("F1") + " Вольт");
+                    UpdateLabelorTextBox(label_powerModule, (currentValues.IgnVoltage / CONSTANT_DIV_11()).ToString("F1") + " Вольт");
                     // Degree spans 0..255 for 0..100 %; 255 shows 100 and 128 shows 50.
-                    UpdateLabelorTextBox(label_ogranichenie, Convert.ToInt32(temp_structure_get.Degree / 2.55).ToString() + " %");
+                    UpdateLabelorTextBox(label_ogranichenie, Convert.ToInt32(currentValues.Degree / 2.55).ToString() + " %");
                     // Speed is 8.8 fixed point: 15360 / 256 gives 60.0 км/ч.
-                    UpdateLabelorTextBox(label_currentSpeed, ((float)temp_structure_get.CurrentSpeed / 256).ToString("F1") + " км/ч");
+                    UpdateLabelorTextBox(label_currentSpeed, ((float)currentValues.CurrentSpeed / 256).ToString("F1") + " км/ч");
                     // Shown as 192000000 divided by the field, in integer division: 192000 gives
                     // 1000. A zero field shows "0".
-                    UpdateLabelorTextBox(textBox_Pulse_frequency, temp_structure_get.Pulse_frequency == 0 ? "0" : (192000000 / temp_structure_get.Pulse_frequency).ToString());
-                    UpdateLabelorTextBox(label_cuzov, temp_structure_get.BodyRaised != 0 ? "ДА" : "НЕТ");
-                    Errors_t err = new Errors_t(temp_structure_get.Errors);
+                    UpdateLabelorTextBox(textBox_Pulse_frequency, currentValues.Pulse_frequency == 0 ? "0" : (192000000 / currentValues.Pulse_frequency).ToString());
+                    UpdateLabelorTextBox(label_cuzov, currentValues.BodyRaised != 0 ? "ДА" : "НЕТ");
+                    Errors_t err = new Errors_t(currentValues.Errors);
                     UpdateImageBox(pictureBox_PWR, err.PWR != 0);
                     UpdateImageBox(pictureBox_CAN, err.CAN != 0);
                     UpdateImageBox(pictureBox_P1C, err.P1C != 0);
@@ -895,11 +895,11 @@ namespace Configurator
                     UpdateImageBox(pictureBox_485, err.I485 != 0);
                     // CONSTANT_DIV_3_67 is about 338.2 counts per volt, so a raw 1691 shows as
                     // 5.00.
-                    UpdateLabelorTextBox(textBox_in1_voltage, (temp_structure_get.in1_voltage / CONSTANT_DIV_3_67()).ToString("F2"));
-                    UpdateLabelorTextBox(textBox_out1_voltage, (temp_structure_get.out1_voltage / CONSTANT_DIV_3_67()).ToString("F2"));
-                    UpdateLabelorTextBox(textBox_in2_voltage, (temp_structure_get.in2_voltage / CONSTANT_DIV_3_67()).ToString("F2"));
-                    UpdateLabelorTextBox(textBox_out2_voltage, (temp_structure_get.out2_voltage / CONSTANT_DIV_3_67()).ToString("F2"));
-                    pwm_frequency = temp_structure_get.pwm_frequency;
+                    UpdateLabelorTextBox(textBox_in1_voltage, (currentValues.in1_voltage / CONSTANT_DIV_3_67()).ToString("F2"));
+                    UpdateLabelorTextBox(textBox_out1_voltage, (currentValues.out1_voltage / CONSTANT_DIV_3_67()).ToString("F2"));
+                    UpdateLabelorTextBox(textBox_in2_voltage, (currentValues.in2_voltage / CONSTANT_DIV_3_67()).ToString("F2"));
+                    UpdateLabelorTextBox(textBox_out2_voltage, (currentValues.out2_voltage / CONSTANT_DIV_3_67()).ToString("F2"));
+                    pwm_frequency = currentValues.pwm_frequency;
                     // Combines the pwm_frequency just stored from this reading with
                     // P1PWMidlingDuty from the last 0x21 reply.
                     UpdateLabelorTextBox(textBox_P1PWMidlingDuty, ((float)this.P1PWMidlingDuty * 100 / (this.pwm_frequency / 30)).ToString("F1"));
@@ -908,26 +908,26 @@ namespace Configurator
                     {
                         // Done in double so a zero field yields Infinity instead of throwing. A
                         // result too large for Int32 lands in the catch; both cases show "0".
-                        double divise = 192000000 / (double)temp_structure_get.pwm_frequency;
-                        if (Double.IsInfinity(divise))
+                        double frequency = 192000000 / (double)currentValues.pwm_frequency;
+                        if (Double.IsInfinity(frequency))
                         {
                             UpdateLabelorTextBox(textBox_pwm_frequency, "0");
                         }
                         else
                         {
-                            UpdateLabelorTextBox(textBox_pwm_frequency, Convert.ToInt32(divise).ToString());
+                            UpdateLabelorTextBox(textBox_pwm_frequency, Convert.ToInt32(frequency).ToString());
                         }
                     }
                     catch { UpdateLabelorTextBox(textBox_pwm_frequency, "0"); }
                     // 0..255 mapped to a rounded percentage: 128 gives 50.
-                    UpdateLabelorTextBox(textBox_duty_cycle_in, Convert.ToInt32(Math.Round(temp_structure_get.duty_cycle_in / 2.55)).ToString());
-                    UpdateLabelorTextBox(textBox_duty_cycle_out, Convert.ToInt32(Math.Round(temp_structure_get.duty_cycle_out / 2.55)).ToString());
+                    UpdateLabelorTextBox(textBox_duty_cycle_in, Convert.ToInt32(Math.Round(currentValues.duty_cycle_in / 2.55)).ToString());
+                    UpdateLabelorTextBox(textBox_duty_cycle_out, Convert.ToInt32(Math.Round(currentValues.duty_cycle_out / 2.55)).ToString());
 
                     break;
                 // Needs 81 payload bytes, the packed size of struct_Settings_t.
                 case 0x21:
-                    struct_Settings_t temp_structure_set = ByteArrayToStructure<struct_Settings_t>(data);                   
-                    switch (temp_structure_set.SourceSpeed)
+                    struct_Settings_t settings = ByteArrayToStructure<struct_Settings_t>(data);                   
+                    switch (settings.SourceSpeed)
                     {
                         case (int)SourceSpeed_t.SS_PULSES:
                             UpdateRadioButton(radioButton_impuls, true);
@@ -942,14 +942,14 @@ namespace Configurator
                             break;
                     }
                     // CANprofile is used directly as the combo index.
-                    UpdateComboBox(comboBox_SourceSpeed, temp_structure_set.CANprofile);
-                    UpdateLabelorTextBox(textBox_coefficientW, temp_structure_set.coefficientW.ToString());
-                    UpdateNumeric(numericUpDown_newCoefficientW, temp_structure_set.coefficientW);
+                    UpdateComboBox(comboBox_SourceSpeed, settings.CANprofile);
+                    UpdateLabelorTextBox(textBox_coefficientW, settings.coefficientW.ToString());
+                    UpdateNumeric(numericUpDown_newCoefficientW, settings.coefficientW);
                     // Integer division drops the fraction: 20480 / 256 gives 80, and 20600 also
                     // shows 80.
-                    UpdateLabelorTextBox(textBox_SpeedLimit, (temp_structure_set.SpeedLimit / 256).ToString());
-                    UpdateNumeric(numericUpDown_newSpeedLimit, temp_structure_set.SpeedLimit / 256);
-                    if (temp_structure_set.TypePOT1 != 0)
+                    UpdateLabelorTextBox(textBox_SpeedLimit, (settings.SpeedLimit / 256).ToString());
+                    UpdateNumeric(numericUpDown_newSpeedLimit, settings.SpeedLimit / 256);
+                    if (settings.TypePOT1 != 0)
                     {
                         UpdateRadioButton(radioButton_SHIM, true);
                     }
@@ -957,16 +957,16 @@ namespace Configurator
                     {
                         UpdateRadioButton(radioButton_analog, true);
                     }
-                    UpdateLabelorTextBox(textBox_P1IdlingVoltage, (temp_structure_set.P1IdlingVoltage / CONSTANT_DIV_3_67()).ToString("F2"));
-                    UpdateLabelorTextBox(textBox_P1PWMvoltage, (temp_structure_set.P1PWMvoltage / CONSTANT_DIV_3_67()).ToString("F2"));
-                    P1PWMidlingDuty = temp_structure_set.P1PWMidlingDuty;
+                    UpdateLabelorTextBox(textBox_P1IdlingVoltage, (settings.P1IdlingVoltage / CONSTANT_DIV_3_67()).ToString("F2"));
+                    UpdateLabelorTextBox(textBox_P1PWMvoltage, (settings.P1PWMvoltage / CONSTANT_DIV_3_67()).ToString("F2"));
+                    P1PWMidlingDuty = settings.P1PWMidlingDuty;
                     // pwm_frequency holds the value from the latest 0x11 reply and stays 0 until
                     // one arrives.
                     UpdateLabelorTextBox(textBox_P1PWMidlingDuty, ((float)this.P1PWMidlingDuty * 100 / (this.pwm_frequency / 30)).ToString("F1"));
 
-                    UpdateLabelorTextBox(textBox_P2IdlingVoltage, (temp_structure_set.P2IdlingVoltage / CONSTANT_DIV_3_67()).ToString("F2"));
-                    UpdateCheckbox(checkBox_invertCuzov, temp_structure_set.InvertBody != 0);
-                    if (temp_structure_set.klapan == 0)
+                    UpdateLabelorTextBox(textBox_P2IdlingVoltage, (settings.P2IdlingVoltage / CONSTANT_DIV_3_67()).ToString("F2"));
+                    UpdateCheckbox(checkBox_invertCuzov, settings.InvertBody != 0);
+                    if (settings.klapan == 0)
                     {
                         UpdateRadioButton(radioButton_klapan1, true);
                     }
@@ -974,10 +974,10 @@ namespace Configurator
                     {
                         UpdateRadioButton(radioButton_klapan2, true);
                     }
-                    UpdateLabelorTextBox(label_masterskaya, temp_structure_set.WorkShopName);
-                    UpdateLabelorTextBox(label_INN, temp_structure_set.TIN);
-                    UpdateLabelorTextBox(label_master, temp_structure_set.ServicemanName);
-                    UpdateLabelorTextBox(label_time, epoch2string(temp_structure_set.UnixTimeProg));
+                    UpdateLabelorTextBox(label_masterskaya, settings.WorkShopName);
+                    UpdateLabelorTextBox(label_INN, settings.TIN);
+                    UpdateLabelorTextBox(label_master, settings.ServicemanName);
+                    UpdateLabelorTextBox(label_time, epoch2string(settings.UnixTimeProg));
                     // Periodic 0x10 polling starts only here, after the first settings reply, and
                     // resumes here after a settings write.
                     startTimerAsync = true;
@@ -996,14 +996,14 @@ namespace Configurator
                 // polling.
                 case 0x46:
                     timer_adaptation.Stop();
-                    byte adatationResult = data[0];
+                    byte adaptationResult = data[0];
                     waiter.isExit = true;
                     this.Invoke(new Action(() => {
                         waiter.Close();
                     }));
-                    if (adatationResult != 0)
+                    if (adaptationResult != 0)
                     {
-                        MessageBox.Show("Не удалось выполнить адаптацию!\n\nПроверьте настройки и схему подключения.\n\nКод ошибки: " + adatationResult.ToString(), "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show("Не удалось выполнить адаптацию!\n\nПроверьте настройки и схему подключения.\n\nКод ошибки: " + adaptationResult.ToString(), "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                     else
                     {
@@ -1141,80 +1141,80 @@ namespace Configurator
         private void button_write_Click(object sender, EventArgs e)
         {
             MessageBox.Show("ВНИМАНИЕ!\n\nБудет произведена адаптация УОС под параметры вашей педали акселератора!\n\nОТПУСТИТЕ ПЕДАЛЬ И НЕ НАЖИМАЙТЕ ДО ОКОНЧАНИЯ ПРОЦЕДУРЫ АДАПТАЦИИ!!!", "Предупреждение", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            struct_Settings_t temp = new struct_Settings_t();
+            struct_Settings_t settings = new struct_Settings_t();
             if (radioButton_impuls.Checked)
             {
-                temp.SourceSpeed = (byte)SourceSpeed_t.SS_PULSES;
+                settings.SourceSpeed = (byte)SourceSpeed_t.SS_PULSES;
             }
             if (radioButton_can.Checked)
             {
-                temp.SourceSpeed = (byte)SourceSpeed_t.SS_CAN;
+                settings.SourceSpeed = (byte)SourceSpeed_t.SS_CAN;
             }
             if (radioButton_GNSS.Checked)
             {
-                temp.SourceSpeed = (byte)SourceSpeed_t.SS_RS485;
+                settings.SourceSpeed = (byte)SourceSpeed_t.SS_RS485;
             }
             // The combo lists only the ISO 16844-4 entry, so this is 0 whenever an item is
             // selected.
-            temp.CANprofile = (byte)comboBox_SourceSpeed.SelectedIndex;
+            settings.CANprofile = (byte)comboBox_SourceSpeed.SelectedIndex;
             // The spinner is enabled only for the pulse source; otherwise the value read from the
             // device is sent back unchanged. If that text does not parse, for example before any
             // settings reply, 8000 is sent.
             if (numericUpDown_newCoefficientW.Enabled)
             {
-                temp.coefficientW = Convert.ToUInt16(numericUpDown_newCoefficientW.Value);
+                settings.coefficientW = Convert.ToUInt16(numericUpDown_newCoefficientW.Value);
             }
             else
             {
                 try
                 {
-                    temp.coefficientW = UInt16.Parse(textBox_coefficientW.Text);
+                    settings.coefficientW = UInt16.Parse(textBox_coefficientW.Text);
                 }
                 catch
                 {
-                    temp.coefficientW = 8000;
+                    settings.coefficientW = 8000;
                     MessageBox.Show("Неверное значение коэффициэнта W полученное от устройства");
                 }
             }
             
             // 8.8 fixed point, matching the readout: 90 km/h becomes 23040. The spinner's maximum
             // of 180 gives 46080, within UInt16.
-            temp.SpeedLimit = Convert.ToUInt16(numericUpDown_newSpeedLimit.Value * 256);
+            settings.SpeedLimit = Convert.ToUInt16(numericUpDown_newSpeedLimit.Value * 256);
             if (radioButton_analog.Checked)
             {
-                temp.TypePOT1 = 0;
+                settings.TypePOT1 = 0;
             }
             if (radioButton_SHIM.Checked)
             {
-                temp.TypePOT1 = 1;
+                settings.TypePOT1 = 1;
             }
             
-            temp.P1IdlingVoltage = 0;
-            temp.P1PWMvoltage = 0;
-            temp.P1PWMidlingDuty = 0;
-            temp.P2IdlingVoltage = 0;
-            temp.InvertBody = (byte)(checkBox_invertCuzov.Checked ? 1 : 0);
+            settings.P1IdlingVoltage = 0;
+            settings.P1PWMvoltage = 0;
+            settings.P1PWMidlingDuty = 0;
+            settings.P2IdlingVoltage = 0;
+            settings.InvertBody = (byte)(checkBox_invertCuzov.Checked ? 1 : 0);
             if (radioButton_klapan1.Checked)
             {
-                temp.klapan = 0;
+                settings.klapan = 0;
             }
             if (radioButton_klapan2.Checked)
             {
-                temp.klapan = 1;
+                settings.klapan = 1;
             }
-            temp.WorkShopName = this.WorkShopName;
-            temp.TIN = this.TIN;
-            temp.ServicemanName = this.ServicemanName;
+            settings.WorkShopName = this.WorkShopName;
+            settings.TIN = this.TIN;
+            settings.ServicemanName = this.ServicemanName;
             // Seconds since 1970 UTC, later shown back by epoch2string.
             DateTime utcTime = DateTime.UtcNow;
             DateTimeOffset dateTimeOffset = new DateTimeOffset(utcTime);
             long unixTime = dateTimeOffset.ToUnixTimeSeconds();
-            temp.UnixTimeProg = (uint)unixTime;
+            settings.UnixTimeProg = (uint)unixTime;
             // The Waiter must exist before the write, since the 0x46 reply closes it from the
             // serial thread. ShowDialog blocks, so timer_adaptation is started before it; the
             // timer ends the program if no reply comes within 5000 ms.
             this.waiter = new Waiter();
-            sendSettings(StructureToByteArray(temp));
+            sendSettings(StructureToByteArray(settings));
             timer_adaptation.Start();
             this.waiter.ShowDialog();        
         }
