@@ -20,7 +20,7 @@ namespace Configurator.Tests
         internal static bool IsOn(App app, string indicator) => app.Ui(() => ((Bitmap)app.Control<PictureBox>(indicator).Image).GetPixel(0, 0).G < 100);
 
         [Fact]
-        public void Job01_StartShowsTitleLogoAndEightOffIndicators()
+        public void StartShowsTitleLogoAndEightOffIndicators()
         {
             using (App app = new App(Harness.WorkDir()))
             {
@@ -74,7 +74,7 @@ namespace Configurator.Tests
         }
 
         [Fact]
-        public void Job02_NewerVersionStartsUpdaterWithWorkingFolderAndEnds()
+        public void NewerVersionStartsUpdaterWithWorkingFolderAndEnds()
         {
             Tuple<bool, string> run = UpdateCheck("1.1");
             Assert.True(run.Item1);
@@ -82,7 +82,7 @@ namespace Configurator.Tests
         }
 
         [Fact]
-        public void Job03_MissingWorkshopFileAsksAndSavesTheDetails()
+        public void MissingWorkshopFileAsksAndSavesTheDetails()
         {
             string dir = Harness.WorkDir(null);
             using (App app = new App(dir, "", "Garage Two|0987654321|Petr Ivanov"))
@@ -93,7 +93,7 @@ namespace Configurator.Tests
         }
 
         [Fact]
-        public void Job04_DeviceIsFoundAndItsPortOpened()
+        public void DeviceIsFoundAndItsPortOpened()
         {
             using (App app = new App(Harness.WorkDir()))
             {
@@ -103,13 +103,13 @@ namespace Configurator.Tests
         }
 
         [Fact]
-        public void Job04_NoDeviceEndsTheProgram()
+        public void NoDeviceEndsTheProgram()
         {
             Assert.Contains("BOX: Устройство не найдено", Harness.Child(Harness.WorkDir()));
         }
 
         [Fact]
-        public void Job05_DeviceIdentityIsShown()
+        public void DeviceIdentityIsShown()
         {
             using (App app = new App(Harness.WorkDir(), "--hw HW-7 --sw SW-9.1"))
             {
@@ -120,7 +120,7 @@ namespace Configurator.Tests
         }
 
         [Fact]
-        public void Job06_SettingsAreReadAndPollingStarts()
+        public void SettingsAreReadAndPollingStarts()
         {
             using (App app = new App(Harness.WorkDir(), "--w 9000 --limit 110"))
             {
@@ -135,7 +135,7 @@ namespace Configurator.Tests
         }
 
         [Fact]
-        public void Job07_LiveValuesAreShown()
+        public void LiveValuesAreShown()
         {
             using (App app = new App(Harness.WorkDir(), "--speed 60 --ignition 12 --body 1 --errors 0x81 --in1 2.5 --pwm-hz 1000 --duty-in 40"))
             {
@@ -151,7 +151,7 @@ namespace Configurator.Tests
         }
 
         [Fact]
-        public void Job08_WriteAdaptsAndReadsTheSettingsBack()
+        public void WriteAdaptsAndReadsTheSettingsBack()
         {
             using (App app = new App(Harness.WorkDir()))
             {
@@ -169,7 +169,7 @@ namespace Configurator.Tests
         }
 
         [Fact]
-        public void Job09_ForcedLimitationTogglesAndTheDegreeFollows()
+        public void ForcedLimitationTogglesAndTheDegreeFollows()
         {
             using (App app = new App(Harness.WorkDir()))
             {
@@ -185,7 +185,7 @@ namespace Configurator.Tests
         }
 
         [Fact]
-        public void Job10_SpeedSourceAndPedalTypeGreyTheirParts()
+        public void SpeedSourceAndPedalTypeGreyTheirParts()
         {
             using (App app = new App(Harness.WorkDir()))
             {
@@ -201,13 +201,13 @@ namespace Configurator.Tests
         }
 
         [Fact]
-        public void Job12_SilentDeviceEndsTheProgram()
+        public void SilentDeviceEndsTheProgram()
         {
             Assert.Contains("BOX: Отсутствует ответ от устройства", Harness.ChildWithDevice("--silent"));
         }
 
         [Fact]
-        public void Job13_ClosingTheWindowClosesThePort()
+        public void ClosingTheWindowClosesThePort()
         {
             App app = new App(Harness.WorkDir());
             app.Connected();
